@@ -1,0 +1,50 @@
+using HarmonyLib;
+using System.Reflection;
+using TaleWorlds.MountAndBlade;
+using CCMod.Patches;
+
+namespace CCMod
+{
+    public class CCMod : MBSubModuleBase
+    {
+        protected override void OnSubModuleLoad()
+        {
+            base.OnSubModuleLoad();
+            // PatchAll applies only attribute-marked patch classes in this assembly, so the colour
+            // postfix is added by hand below.
+            var harmony = new Harmony("ServerPatches");
+            harmony.PatchAll();
+
+            // GetFactionColorCode must stay public static and not overloaded, or the lookup misses
+            // it or throws.
+            HarmonyHelper.AddPostfix(harmony, 
+                typeof(TaleWorlds.MountAndBlade.GauntletUI.Widgets.Multiplayer.WidgetsMultiplayerHelper),
+                "GetFactionColorCode",
+                BindingFlags.Static | BindingFlags.Public,
+                typeof(CCModPatches_BannerColors),
+                "Postfix");
+        }
+    }
+
+    public static class HarmonyHelper
+    {
+        public static void AddPrefix(Harmony harmony, System.Type classToPatch, string functionToPatchName, BindingFlags flags,
+            System.Type patchClass, string functionPatchName)
+        {
+            // GetMethod throws on overloads with this name and returns null if none matches the
+            // flags.
+            var functionToPatch = classToPatch.GetMethod(functionToPatchName, flags);
+            // Default GetMethod sees only public members, so patch methods must be public.
+            var functionToPatch2 = patchClass.GetMethod(functionPatchName);
+            harmony.Patch(functionToPatch, new HarmonyMethod(functionToPatch2), null);
+        }
+
+        public static void AddPostfix(Harmony harmony, System.Type classToPatch, string functionToPatchName, BindingFlags flags,
+            System.Type patchClass, string functionPatchName)
+        {
+            var functionToPatch = classToPatch.GetMethod(functionToPatchName, flags);
+            var functionToPatch2 = patchClass.GetMethod(functionPatchName);
+            harmony.Patch(functionToPatch, null, new HarmonyMethod(functionToPatch2));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using TaleWorlds.Core;
+
+namespace CCMod.Patches
+{
+    class CCModPatches_BannerColors
+    {
+        /// <summary>
+        /// A null banner yields zero instead of reading a colour.
+        /// </summary>
+        public static uint Postfix (Banner banner)
+        {
+            if (banner == null)
+                return new uint();
+
+            return banner.GetPrimaryColor();
+        }
+    }
+}

@@ -11,7 +11,7 @@ namespace CCMod
         {
             base.OnSubModuleLoad();
             // PatchAll applies only attribute-marked patch classes in this assembly, so the colour
-            // postfix is added by hand below.
+            // postfix and the reset prefix are added by hand below.
             var harmony = new Harmony("ServerPatches");
             harmony.PatchAll();
 
@@ -23,6 +23,13 @@ namespace CCMod
                 BindingFlags.Static | BindingFlags.Public,
                 typeof(CCModPatches_BannerColors),
                 "Postfix");
+
+            HarmonyHelper.AddPrefix(harmony, 
+                typeof(TaleWorlds.Core.Banner),
+                "ChangePrimaryColor",
+                BindingFlags.Instance | BindingFlags.Public,
+                typeof(CCModPatches_BannerReset),
+                "Prefix");
         }
     }
 

@@ -7,7 +7,7 @@ namespace CCMod.Patches
         /// <summary>
         /// A null banner yields zero instead of reading a colour.
         /// </summary>
-        public static uint Postfix (Banner banner)
+        public static uint Postfix (uint __result, Banner banner)
         {
             if (banner == null)
                 return new uint();

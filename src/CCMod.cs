@@ -42,16 +42,16 @@ namespace CCMod
             // flags.
             var functionToPatch = classToPatch.GetMethod(functionToPatchName, flags);
             // Default GetMethod sees only public members, so patch methods must be public.
-            var functionToPatch2 = patchClass.GetMethod(functionPatchName);
-            harmony.Patch(functionToPatch, new HarmonyMethod(functionToPatch2), null);
+            var functionPatch = patchClass.GetMethod(functionPatchName);
+            harmony.Patch(functionToPatch, new HarmonyMethod(functionPatch), null);
         }
 
         public static void AddPostfix(Harmony harmony, System.Type classToPatch, string functionToPatchName, BindingFlags flags,
             System.Type patchClass, string functionPatchName)
         {
             var functionToPatch = classToPatch.GetMethod(functionToPatchName, flags);
-            var functionToPatch2 = patchClass.GetMethod(functionPatchName);
-            harmony.Patch(functionToPatch, null, new HarmonyMethod(functionToPatch2));
+            var functionPatch = patchClass.GetMethod(functionPatchName);
+            harmony.Patch(functionToPatch, null, new HarmonyMethod(functionPatch));
         }
     }
 }

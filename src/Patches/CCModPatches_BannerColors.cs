@@ -10,7 +10,7 @@ namespace CCMod.Patches
         public static uint Postfix (uint __result, Banner banner)
         {
             if (banner == null)
-                return new uint();
+                return 0;
 
             return banner.GetPrimaryColor();
         }
